@@ -10,7 +10,7 @@ namespace Mail_Tester
             try
             {
                 Console.Write("SMTP server att använda: ");
-                var serverPath = Console.ReadLine();
+                var server = Console.ReadLine();
                 Console.Write("Epost adress att använda som avsändare: ");
                 var from = Console.ReadLine();
                 Console.Write("Epost adress att skicka till: ");
@@ -19,7 +19,7 @@ namespace Mail_Tester
                 var subject = Console.ReadLine();
                 Console.Write("Meddelande att skicka: ");
                 var message = Console.ReadLine();
-                var client = new SmtpClient(serverPath);
+                var client = new SmtpClient(server);
                 client.Send(new MailMessage(from, to, subject, message));
                 Console.Write("Meddelande skickat. Tryck ner valfri tangent för att avsluta.");
                 Console.ReadLine();
